@@ -1,0 +1,30 @@
+using BelneRio.Revit.FramingExtensions4D.Classes.Utils;
+
+namespace BelneRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout;
+
+
+/// <summary>
+/// Inner-sheathing opening offset tab. Its tag is shared with the outer tab, so the tag alone does
+/// not tell the two apart.
+/// </summary>
+public class AdditionalOpeningOffsetInnerTabProvider : MouseMoveChangeImageTabBase
+{
+    public AdditionalOpeningOffsetInnerTabProvider() : base()
+    {
+        TAG = "AdditionalOpeningOffsetTab";
+        // An empty default means the caption is empty when the key has no translation.
+        DisplayName = FramingLocalizationUtils.GetString("globalCaptionInnerSheating", "");
+        BaseImagePath = "pack://application:,,,/BelneRio.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\SheathingLayout\\";
+        BaseImageName = "Sheathing_LayoutTree_Tab1";
+        SetDefaultImages();
+    }
+
+
+    /// <summary>
+    /// Has no body. The images change only on hover and leave.
+    /// </summary>
+    public void RefreshTabImages(SheathingConfigurationVM settings)
+    {
+       
+    }
+}
