@@ -1,6 +1,5 @@
 using Ac.Products;
 using BelneRio.Utilities.FileUtils;
-using BelneRio.Utilities.Logger;
 using BelneRio.Utilities.Properties;
 using BelneRio.Utilities.SerializationUtils;
 using Autodesk.Revit.UI;
