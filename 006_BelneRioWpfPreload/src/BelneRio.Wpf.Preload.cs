@@ -1,7 +1,6 @@
 using Ac.WpfControls;
 using BelneRio.HelpWindow.ToolTipModlessWindow;
 using BelneRio.DataAnalytics;
-using BelneRio.TreeListViewControl.TreeListViewCustom;
 using BelneRio.Wpf.Common;
 using BelneRio.Wpf.Controls;
 using BelneRio.Wpf.Extensions;

@@ -1,0 +1,30 @@
+using System;
+using System.Windows.Input;
+
+namespace BelneRio.Wpf.Extensions.Base
+{
+    /// <summary>
+    /// A command over an action; whether it can run is asked again when WPF suggests a requery.
+    /// </summary>
+    public class RelayCommandWithRS : ICommand
+    {
+        private readonly Action<object> _execute;
+        private readonly Predicate<object> _canExecute;
+
+        public RelayCommandWithRS(Action<object> execute, Predicate<object> canExecute = null)
+        {
+            _execute = execute;
+            _canExecute = canExecute;
+        }
+
+        public event EventHandler CanExecuteChanged
+        {
+            add => CommandManager.RequerySuggested += value;
+            remove => CommandManager.RequerySuggested -= value;
+        }
+
+        public bool CanExecute(object parameter) => _canExecute == null || _canExecute(parameter);
+
+        public void Execute(object parameter) => _execute(parameter);
+    }
+}

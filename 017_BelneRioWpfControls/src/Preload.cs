@@ -1,0 +1,9 @@
+namespace BelneRio.Wpf.Controls
+{
+    /// <summary>
+    /// Created by the preloader so that this library is loaded before the first screen opens.
+    /// </summary>
+    public class Preload
+    {
+    }
+}
