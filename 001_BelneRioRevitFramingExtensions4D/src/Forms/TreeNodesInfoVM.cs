@@ -9,7 +9,7 @@ using BelneRio.Revit.FramingExtensions4D.Forms.RP;
 using BelneRio.Wpf.Extensions.ObservableCollections;
 using Autodesk.Revit.DB.Structure;
 using System.Linq;
-using static BelneRio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
+using BelneRio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
 
 namespace BelneRio.Revit.FramingExtensions4D.Forms
 {
@@ -29,7 +29,7 @@ namespace BelneRio.Revit.FramingExtensions4D.Forms
         public TreeNodeInfoVM WallFraming { get => _wallFraming; set => _wallFraming = value; }
 
         TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming")
-            , "pack://application:,,,/BelneRio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png", "WindowFraming", "pack://application:,,,/BelneRio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png");
+            , "pack://application:,,,/BelneRio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png", "WindowFraming", "WindowFraming");
         public TreeNodeInfoVM WindowFraming { get => _windowFraming; set => _windowFraming = value; }
 
         TreeNodeInfoVM _doorFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionDoorFraming")

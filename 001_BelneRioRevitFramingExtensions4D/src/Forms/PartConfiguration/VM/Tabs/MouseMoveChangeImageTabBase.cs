@@ -42,6 +42,11 @@ public class MouseMoveChangeImageTabBase : TreeViewTabProviderWithAddRemove
     {
     }
 
+    public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction, WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab)
+        : base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
+    {
+    }
+
     /// <summary>
     /// Restores both images to their no-suffix form. GLOBAL_STATE is read again on each call, so a
     /// host or tool change shows up on the next call.

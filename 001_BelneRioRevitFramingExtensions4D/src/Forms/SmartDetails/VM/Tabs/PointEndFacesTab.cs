@@ -1,7 +1,7 @@
 using BelneRio.CommonControls.UI.TreeConfiguration.Classes;
 using BelneRio.Revit.FramingExtensions4D.Classes.Utils;
 using BelneRio.Wpf.Extensions.EventsHandlers.WeakAction;
-using BelneRio.Wpf.Extensions.Extensions;
+using BelneRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows;

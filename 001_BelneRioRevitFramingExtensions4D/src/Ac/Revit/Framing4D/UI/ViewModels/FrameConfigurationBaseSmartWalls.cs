@@ -1,15 +1,8 @@
 using BelneRio.Revit.FramingExtensions4D.Classes;
-using BelneRio.Revit.FramingExtensions4D.Classes.Common;
 using BelneRio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using BelneRio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
-using BelneRio.Revit.FramingExtensions4D.Classes.FactoryClasses.Model;
-using BelneRio.Revit.FramingExtensions4D.GUI.FramingExtensions;
-using BelneRio.Revit.UnitUtilities;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using Autodesk.Revit.UI.Events;
-using Prism.Commands;
-using ViewModelBase = BelneRio.Revit.FramingExtensions4D.Classes.ViewModelBase;
 
 namespace Ac.Revit.Framing4D.UI.ViewModels
 {

@@ -1,0 +1,8 @@
+namespace BelneRio.Revit.FramingExtensions4D.Forms.AssemblyErrorReport
+{
+    public enum ReportItemType
+    {
+        Error,
+        Warning
+    }
+}
