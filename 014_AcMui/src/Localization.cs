@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -16,6 +17,11 @@ namespace Ac.Mui
     public static class Localization
     {
         private const string TableName = ".Resources.ML.Strings.resources";
+
+        /// <summary>
+        /// Each assembly's table, null for an assembly that has none.
+        /// </summary>
+        private static readonly ConcurrentDictionary<Assembly, ResourceManager> Tables = new ConcurrentDictionary<Assembly, ResourceManager>();
 
         /// <summary>
         /// The two flags are taken for the callers' signature and change nothing.
@@ -69,11 +75,14 @@ namespace Ac.Mui
         {
             try
             {
-                var table = assembly.GetManifestResourceNames().FirstOrDefault(n => n.EndsWith(TableName, StringComparison.Ordinal));
-                if (table == null || string.IsNullOrEmpty(key))
+                var manager = Tables.GetOrAdd(assembly, a =>
+                {
+                    var table = a.GetManifestResourceNames().FirstOrDefault(n => n.EndsWith(TableName, StringComparison.Ordinal));
+                    return table == null ? null : new ResourceManager(table.Substring(0, table.Length - ".resources".Length), a);
+                });
+                if (manager == null || string.IsNullOrEmpty(key))
                     return null;
 
-                var manager = new ResourceManager(table.Substring(0, table.Length - ".resources".Length), assembly);
                 return manager.GetString(key, culture ?? new CultureInfo(ConfigAppDomain.GetDesiredLanguage()));
             }
             catch (Exception)
