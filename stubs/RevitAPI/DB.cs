@@ -92,8 +92,6 @@ namespace Autodesk.Revit.DB
         public double X { get; }
         public double Y { get; }
         public double Z { get; }
-        public static XYZ operator +(XYZ a, XYZ b) => new XYZ(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
-        public static XYZ operator -(XYZ a, XYZ b) => new XYZ(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
         public double DistanceTo(XYZ other) => Math.Sqrt((X - other.X) * (X - other.X) + (Y - other.Y) * (Y - other.Y) + (Z - other.Z) * (Z - other.Z));
         public bool IsAlmostEqualTo(XYZ other) => DistanceTo(other) < 1e-9;
         public override string ToString() => $"({X:0.000000000}, {Y:0.000000000}, {Z:0.000000000})";

@@ -18,8 +18,6 @@ namespace BelneRio.Wpf.Extensions.EventsHandlers.WeakAction
             _target = action.Target == null ? null : new WeakReference(action.Target);
         }
 
-        public bool IsAlive => _target == null || _target.IsAlive;
-
         protected bool TryInvoke(object[] args, out object result)
         {
             result = null;
