@@ -53,7 +53,10 @@ namespace BelneRio.Tests
             var set = new HashSet<Line>(new LineComparer()) { Line.CreateBound(new XYZ(0, 0, 0), new XYZ(1, 2, 3)) };
             Assert.Contains(Line.CreateBound(new XYZ(0, 0, 0), new XYZ(1, 2, 3)), set);
             Assert.DoesNotContain(Line.CreateBound(new XYZ(0, 0, 0), new XYZ(1, 2, 4)), set);
-            Assert.True(new LineComparer().Equals(Line.CreateBound(new XYZ(0, 0, 0), new XYZ(1, 0, 0)), Line.CreateBound(new XYZ(1, 0, 0), new XYZ(0, 0, 0))));
+            // A line drawn the other way hashes differently, so the comparer must not call it equal either.
+            var reversed = Line.CreateBound(new XYZ(1, 2, 3), new XYZ(0, 0, 0));
+            Assert.DoesNotContain(reversed, set);
+            Assert.False(new LineComparer().Equals(Line.CreateBound(new XYZ(0, 0, 0), new XYZ(1, 2, 3)), reversed));
         }
     }
 

@@ -156,7 +156,7 @@ namespace BelneRio.Tests
             Assert.Equal(2, paths.Count);
             Assert.Equal("/new", paths["T4B Lib"]);
             Assert.Equal("kept", paths["Other"]);
-            ApplicationData.RemoveFromLibraryPath(application, "Lib");
+            ApplicationData.RemoveLibraryPath(application, "Lib", "/new");
             Assert.False(application.ControlledApplication.GetLibraryPaths().ContainsKey("T4B Lib"));
         }
     }

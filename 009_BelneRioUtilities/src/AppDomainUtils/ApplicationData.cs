@@ -806,6 +806,7 @@ namespace BelneRio.Utilities.AppDomainUtils
 
         public static void RemoveLibraryPath(Autodesk.Revit.UI.UIControlledApplication application, string displayName, string libraryPath)
         {
+            RemoveFromLibraryPath(application, displayName);
         }
 
         /// <summary>
