@@ -172,7 +172,7 @@ namespace BelneRio.Tests
             reloaded.Load();
             Assert.Equal(3, reloaded.DimensionSides.Count);
 
-            vm.CloseView(true);
+            vm.AcceptCommand.Execute(null);
             reloaded.Load();
             Assert.Equal(new[] { DimensionElementsInViewPosition.Front, DimensionElementsInViewPosition.Side }, reloaded.DimensionSides.Select(s => s.Position).ToArray());
             Assert.True(reloaded.DimensionSides[0].CreateDimensions);

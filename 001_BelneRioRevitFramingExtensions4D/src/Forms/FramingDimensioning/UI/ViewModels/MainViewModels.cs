@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Windows.Input;
 using BelneRio.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure.CutParser.Model;
 using BelneRio.Revit.FramingExtensions4D.Classes;
 using BelneRio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base;
@@ -31,7 +32,14 @@ public class DimensionConfigurationMainViewModel : ViewModelBaseForDetails
 {
 	private const string FileName = "DimensionSides.xml";
 
+	private ICommand _acceptCommand;
+
 	public ObservableCollection<DimensionSideAndJoinBetweenItem> DimensionSides { get; } = new();
+
+	/// <summary>
+	/// The window's OK button: accepts the dialog, which saves the sides.
+	/// </summary>
+	public ICommand AcceptCommand => _acceptCommand ??= new RelayCommandWithRS(_ => CloseView(true));
 
 	/// <summary>
 	/// Reads the saved sides; Front, Back and Side when none are saved.
