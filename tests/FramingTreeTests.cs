@@ -70,6 +70,7 @@ namespace BelneRio.Tests
             Assert.Equal("Floor Framing", floor.WallFraming.DisplayName);
             Assert.Equal("FloorOpeningFrame", floor.OpeningFraming.PreviewResourceImage);
             Assert.Equal("FloorWallFrame", floor.CommonSettings.PreviewResourceImage);
+            Assert.Equal("FloorWindowFraming", floor.WindowFraming.PreviewResourceImage);
             Assert.Equal("Bridging", floor.Nogging.PreviewResourceImage);
             Assert.Equal(Tree + "FloorFrame\\Noging.png", floor.Nogging.ResourceImage);
             Assert.Equal(Tree + "FloorFrame\\ContinuousNoging.png", floor.Nogging2.ResourceImage);

@@ -14,7 +14,8 @@ namespace BelneRio.Revit.FramingExtensions4D.Classes.WorkShop
         /// <summary>
         /// Tries to give the view the name prefix + name. The return value is false only when the
         /// view ends up with a name other than prefix + name, even if a numbered variant was
-        /// applied. A null view, a blank combined name, or any exception returns true.
+        /// applied, or when an exception stops the renaming. A null view or a blank combined name
+        /// returns true.
         /// </summary>
         public bool SetViewName(View view, string name, string viewNamePrefix = "", bool tryToSetOtherNameIfFailedToSetPassedOne = false, bool addErrorsToLog = true)
         {
@@ -81,7 +82,7 @@ namespace BelneRio.Revit.FramingExtensions4D.Classes.WorkShop
             }
             catch 
             {
-                
+                return false;
             }
             return true;
         }

@@ -19,7 +19,7 @@ namespace BelneRio.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
 
