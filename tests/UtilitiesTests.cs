@@ -75,6 +75,9 @@ namespace BelneRio.Tests
             var path = ApplicationData.GetFileName("a.xml", false);
             Assert.Equal(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), _product, "Tools", "a.xml"), path.Replace('\\', '/'));
             Assert.True(Directory.Exists(Path.GetDirectoryName(path)));
+
+            var inFolder = ApplicationData.GetFileNameInFolder("sub\\b.xml", Path.GetDirectoryName(path), ApplicationData.FileExistsAction.None);
+            Assert.True(Directory.Exists(Path.GetDirectoryName(inFolder.Replace('\\', '/'))));
         }
 
         [Fact]

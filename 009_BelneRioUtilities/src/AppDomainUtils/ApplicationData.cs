@@ -246,7 +246,7 @@ namespace BelneRio.Utilities.AppDomainUtils
 		{
 			var path = Folder;
 
-			if (!Directory.Exists(path))
+			if (!Directory.Exists(path) || FileName.Contains("\\"))
 			{
 				string[] subfolders = FileName.Split('\\');
 				var SubfolderName = Folder;
@@ -638,7 +638,8 @@ namespace BelneRio.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// Any failure, including malformed XML, gives null, the same result as a missing file.
+        /// With catchExceptions any failure, including malformed XML, gives null, the same result as a
+        /// missing file; without it the failure is thrown.
         /// </summary>
         public static object DeserializeXml(Type oSerializationClass, string sFileName, bool catchExceptions)
         {
@@ -650,7 +651,7 @@ namespace BelneRio.Utilities.AppDomainUtils
 
                 return null;
             }
-            catch (Exception)
+            catch (Exception) when (catchExceptions)
             {
                 return null;
             }

@@ -89,10 +89,11 @@ namespace BelneRio.Utilities.ColorUtilities
                 double mid1 = m + vsf;
                 double mid2 = v - vsf;
 
-                // H = 1.0 gives mid 6, which no case matches, so the colour stays grey at L; a
-                // negative H does the same.
+                // H = 1.0 gives mid 6, a full turn, so it takes sector 0 like H = 0; a negative H
+                // matches no case, so the colour stays grey at L.
                 switch (mid)
                 {
+                    case 6:
                     case 0:
                         {
                             r = v;
