@@ -16,6 +16,8 @@ namespace BelneRio.Tests
         {
             Assert.Equal("Fallback", SmartBrowserMui.GetString("captionUnknown", "Fallback"));
             Assert.Null(SmartBrowserMui.GetString("captionUnknown", new object[] { 1 }));
+            // A key that only the caller's own table holds is not this assembly's.
+            Assert.Null(SmartBrowserMui.GetString("formSettings", new object[] { 1 }));
         }
 
         private class SettingsForm : Form

@@ -14,9 +14,7 @@ public static class SmartBrowserMui
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   public static string GetString (string name, object[] arguments)
     {
-    // GetCallingAssembly resolves to the caller's assembly only because NoInlining keeps this
-    // frame.
-    return Ac.Mui.Localization.GetString (System.Reflection.Assembly.GetCallingAssembly(), name, arguments, null, null, false, false);
+    return Ac.Mui.Localization.GetString (System.Reflection.Assembly.GetExecutingAssembly(), name, arguments, null, null, false, false);
     }
   public static void SetControlsText (Control container)
     {
