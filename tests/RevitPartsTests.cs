@@ -12,7 +12,7 @@ namespace BelneRio.Tests
     {
         private static FailureProcessingResult Commit(params FailureMessageAccessor[] messages)
         {
-            return new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor("Replace", messages));
+            return new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor(messages));
         }
 
         private static readonly FailureDefinitionId OtherFailure = new FailureDefinitionId(Guid.NewGuid());

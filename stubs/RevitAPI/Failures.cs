@@ -1,6 +1,6 @@
 // Stand-in for Revit's failure API (Autodesk.Revit.DB), which only the Revit host provides. A
-// FailuresAccessor holds what Revit hands a preprocessor when a transaction commits: the transaction's
-// name, its failure messages and the resolutions already tried for each. It is not Revit.
+// FailuresAccessor holds what Revit hands a preprocessor when a transaction commits: its failure
+// messages and the resolutions already tried for each. It is not Revit.
 using System;
 using System.Collections.Generic;
 
@@ -42,15 +42,12 @@ namespace Autodesk.Revit.DB
 
     public class FailuresAccessor
     {
-        private readonly string _transactionName;
         private readonly IList<FailureMessageAccessor> _messages;
-        public FailuresAccessor(string transactionName, params FailureMessageAccessor[] messages)
+        public FailuresAccessor(params FailureMessageAccessor[] messages)
         {
-            _transactionName = transactionName;
             _messages = messages;
         }
         public IList<FailureMessageAccessor> GetFailureMessages() => _messages;
-        public string GetTransactionName() => _transactionName;
         public IList<FailureResolutionType> GetAttemptedResolutionTypes(FailureMessageAccessor message) => message.AttemptedResolutions;
     }
 

@@ -10,10 +10,7 @@ namespace BelneRio.Revit.Extentions.Forms {
     /// </summary>
     public class CantReplaceWarningSwallower : IFailuresPreprocessor {
         public FailureProcessingResult PreprocessFailures(FailuresAccessor failuresAccessor) {
-            IList<FailureResolutionType> failureResolutionTypes = new List<FailureResolutionType>();
-            IList<FailureMessageAccessor> failureResolutionTypes2 = new List<FailureMessageAccessor>();
             IList<FailureMessageAccessor> failureMessageAccessors = failuresAccessor.GetFailureMessages();
-            string name = failuresAccessor.GetTransactionName();
             foreach (FailureMessageAccessor failureMessageAccessor in failureMessageAccessors) {
                 // Checked before the failure id, so a CannotMakeTypeCB message retried three times
                 // still shows the dialog.
