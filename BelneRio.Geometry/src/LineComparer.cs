@@ -19,13 +19,12 @@ namespace BelneRio.Geometry
                 // Hash is built from the end points' text, so lines counted equal must format
                 // their end points identically or sets will miss them.
                 var combined = $"{CurveUtils.GetEndPoint(obj, 0)}{CurveUtils.GetEndPoint(obj, 1)}";
-                var hashCode = combined.GetHashCode();
-                return hashCode;
+                return combined.GetHashCode();
             }
             catch { }
 
             // Any failure falls back to the line's own hash.
-            return (obj.GetHashCode());
+            return obj.GetHashCode();
         }
     }
 }
