@@ -27,7 +27,5 @@ public static class Preloader
         _ = new PlaySoundAction();
         // Recorded once so the analytics library is loaded as well.
         TelemetryEvent.Create("dummy", "dummy", 1);
-
-        return;
     }
 }
