@@ -19,8 +19,7 @@ namespace BelneRio.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            var obj = GetValue("PelreLiaRevitBidExtentionsH59.LibraryPathFull", "");
-            return obj.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH59.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -36,8 +35,7 @@ namespace BelneRio.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            var obj = GetValue("PelreLiaRevitBidExtentionsH59.LibraryPath", "");
-            return obj.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH59.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -55,8 +53,7 @@ namespace BelneRio.Utilities.AppDomainUtils
         {
             try
             {
-                var path = GetValue("BelneRio.Domain.LibraryPath", "");
-                return path.ToString();
+                return GetValue("BelneRio.Domain.LibraryPath", "");
             }
             catch
             {
@@ -69,8 +66,7 @@ namespace BelneRio.Utilities.AppDomainUtils
         {
             try
             {
-                var path = GetValue("Ac.Domain.DataFolderPath", "");
-                return path.ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -103,9 +99,9 @@ namespace BelneRio.Utilities.AppDomainUtils
             try
             {
                 var domain = AppDomain.CurrentDomain;
-                var path = domain.GetData(code);
-                if (path != null)
-                    return path.ToString();
+                var value = domain.GetData(code);
+                if (value != null)
+                    return value.ToString();
                 else
                     return defaulValue;
             }
@@ -207,8 +203,7 @@ namespace BelneRio.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            var obj = GetValue("PelreLiaRevitBidExtentionsH59.ComponentDisplayName", "");
-            return obj.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH59.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -218,14 +213,12 @@ namespace BelneRio.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            var obj = GetValue("PelreLiaRevitBidExtentionsH59.ActiveFunction", "");
-            return obj.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH59.ActiveFunction", "");
         }
 
         public static string GetComponentName()
         {
-            var obj = GetValue("PelreLiaRevitBidExtentionsH59.ComponentName", "tools4revit");
-            return obj.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH59.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -235,8 +228,7 @@ namespace BelneRio.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            var obj = GetValue("PelreLiaRevitBidExtentionsH59.DisplayVersion", "");
-            return obj.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH59.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -246,9 +238,7 @@ namespace BelneRio.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            var obj = GetValue("PelreLiaRevitBidExtentionsH59.ProgramDataForlder", "");
-            
-            return obj.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH59.ProgramDataForlder", "");
         }
 
         public static void ShowHelp()
@@ -289,8 +279,7 @@ namespace BelneRio.Utilities.AppDomainUtils
         {
             try
             {
-                var path = GetValue("Ac.RevitTRME.Extentions.LibraryUnitType", "");             
-                return path;
+                return GetValue("Ac.RevitTRME.Extentions.LibraryUnitType", "");
             }
             catch
             {
