@@ -83,8 +83,7 @@ namespace BelneRio.Utilities.AppDomainUtils
         {
             string AppDataFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
             string _Product = ConfigAppDomain.GetValue("ApplicationData_ProductH59", Resources.ApplicationData_ProductH59);
-            string toolFolderName = toolName;
-            string H59Folder = Path.Combine(_Product, toolFolderName);
+            string H59Folder = Path.Combine(_Product, toolName);
             var folderPath = Path.Combine(AppDataFolder, H59Folder);
 
             if (createIfNotExist && !InputOutputUtilities.DirectoryExists(folderPath))
@@ -669,8 +668,7 @@ namespace BelneRio.Utilities.AppDomainUtils
 
         public static string GetFilePath(string sFileName)
         {
-            var fullPath = GetFileName(sFileName, false);
-            return fullPath;
+            return GetFileName(sFileName, false);
         }
 
         /// <summary>
