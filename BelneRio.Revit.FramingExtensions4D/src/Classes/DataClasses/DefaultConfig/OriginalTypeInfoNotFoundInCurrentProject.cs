@@ -79,9 +79,7 @@ namespace BelneRio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
         /// </summary>
         public bool IsEqaulTo(BelneRio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes.SerializedType commonTypeInfo)
         {
-            // The cast to object makes the null check a plain reference test, so any equality
-            // operator defined on the serialized type is not called.
-            return (object)commonTypeInfo != null && (commonTypeInfo.TypeName == TypeName &&
+            return commonTypeInfo != null && (commonTypeInfo.TypeName == TypeName &&
                                               commonTypeInfo.TypeFamilyName == TypeFamilyName &&
                                               commonTypeInfo.TypeUID == TypeUID);
         }
