@@ -65,19 +65,18 @@ namespace BelneRio.Revit.FramingExtensions4D.Classes
                 PropertyChangedEventArgs(name));
         }
 
-        bool _isMainGeomentryFrontEnabled = true;
+        bool _isMainGeomentryFrontReadOnly = true;
 
         /// <summary>
-        /// Despite its name, true here means the Front box is locked; the name is kept because
-        /// bindings use it.
+        /// True while the Front box is locked.
         /// </summary>
         [XmlIgnore]
         public bool IsMainGeomentryFrontReadOnly
         {
-            get => _isMainGeomentryFrontEnabled;
+            get => _isMainGeomentryFrontReadOnly;
             set
             {
-                _isMainGeomentryFrontEnabled = value;
+                _isMainGeomentryFrontReadOnly = value;
                 OnPropertyChanged("IsMainGeomentryFrontReadOnly");
             }
         }
