@@ -27,14 +27,14 @@ namespace BelneRio.Revit.FramingExtensions4D.Classes.WorkShop
                     {
                         string newName = name;
 
-                        string tempName = newName;
+                        string baseName = newName;
                         // Strips trailing digits so that retries replace an existing number rather
                         // than append to it. For example, "Section 12" becomes "Section ", and the
                         // retries are "Section 1", "Section 2" and so on. At least one character
                         // is always kept.
-                        while (tempName.Length > 1 && Char.IsDigit(tempName[tempName.Length - 1]))
+                        while (baseName.Length > 1 && Char.IsDigit(baseName[baseName.Length - 1]))
                         {
-                            tempName = tempName.Substring(0, tempName.Length - 1);
+                            baseName = baseName.Substring(0, baseName.Length - 1);
                         }
 
                         for (int i = 1; i <= 50; i++)
@@ -46,13 +46,13 @@ namespace BelneRio.Revit.FramingExtensions4D.Classes.WorkShop
                                 {
                                     break;
                                 }
-                                else if (tempName[tempName.Length - 1] != ' ')
+                                else if (baseName[baseName.Length - 1] != ' ')
                                 {
-                                    tempName += " ";
+                                    baseName += " ";
                                 }
                                 // Only reached when the name did not take, so this sets up the
                                 // next numbered variant.
-                                newName = tempName + i.ToString();
+                                newName = baseName + i.ToString();
                             }
                             catch
                             {
