@@ -168,9 +168,9 @@ namespace BelneRio.Revit.FramingExtensions4D.Forms
             {
                 // The enum name is used directly as the folder name, so renaming a FrameHostType
                 // member also requires renaming its image folder.
-                var p = ft.ToString();
-                _nogging.ResourceImage = "pack://application:,,,/BelneRio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + p + "\\Noging.png";
-                _nogging2.ResourceImage = "pack://application:,,,/BelneRio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + p + "\\ContinuousNoging.png";
+                var hostFolder = ft.ToString();
+                _nogging.ResourceImage = "pack://application:,,,/BelneRio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostFolder + "\\Noging.png";
+                _nogging2.ResourceImage = "pack://application:,,,/BelneRio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostFolder + "\\ContinuousNoging.png";
             }
         }
         /// <summary>
@@ -246,8 +246,6 @@ namespace BelneRio.Revit.FramingExtensions4D.Forms
             Info.Nogging2.PreviewResourceImage = prefix + Info.Nogging2.PreviewResourceImage;
             Info.VerticalNogging.PreviewResourceImage = prefix + Info.VerticalNogging.PreviewResourceImage;
 
-            Info.Brace.PreviewResourceImage = Info.Brace.PreviewResourceImage;
-
             return Info;
         }
 
@@ -317,8 +315,6 @@ namespace BelneRio.Revit.FramingExtensions4D.Forms
             Info.Nogging.PreviewResourceImage = prefix + Info.Nogging.PreviewResourceImage;
             Info.Nogging2.PreviewResourceImage = prefix + Info.Nogging2.PreviewResourceImage;
             Info.VerticalNogging.PreviewResourceImage = prefix + Info.VerticalNogging.PreviewResourceImage;
-
-            Info.Brace.PreviewResourceImage = Info.Brace.PreviewResourceImage;
 
             return Info;
         }
@@ -525,14 +521,14 @@ namespace BelneRio.Revit.FramingExtensions4D.Forms
                 Info.FConnection.IsVisible = true;
                 // This value is recomputed with the same check after the if/else, so that later
                 // line decides the final value.
-                Info.Ridge.IsVisible = TreeNodesInfoVM.IsRidgeVisible(Info.Ct); ;
+                Info.Ridge.IsVisible = TreeNodesInfoVM.IsRidgeVisible(Info.Ct);
                 Info.VConnection.IsVisible = false;
                 Info.TConnection.IsVisible = false;
                 Info.Nogging2.IsVisible = true;
 
                 Info.Brace.IsVisible = false;
                 Info.VerticalNogging.IsVisible = true;
-                Info.Nogging.IsVisible = TreeNodesInfoVM.IsHorizontalNoggingVisible(Info.Ct); ;
+                Info.Nogging.IsVisible = TreeNodesInfoVM.IsHorizontalNoggingVisible(Info.Ct);
                 // The keys are spelled "glocal...", and they must match the resource entries
                 // exactly as written.
                 Info.VerticalNogging.DisplayName = FramingLocalizationUtils.GetString("glocalCaptionLongitudinalFlooring");
@@ -1210,9 +1206,9 @@ namespace BelneRio.Revit.FramingExtensions4D.Forms
             {
                 if (st != StudType.INVALID)
                 {
-                    string? prefix = StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
-                    if (!string.IsNullOrWhiteSpace(prefix))
-                        return prefix;
+                    string? studTypeName = StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
+                    if (!string.IsNullOrWhiteSpace(studTypeName))
+                        return studTypeName;
                 }
             }
             catch
