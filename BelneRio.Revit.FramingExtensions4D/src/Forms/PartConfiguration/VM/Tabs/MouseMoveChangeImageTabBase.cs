@@ -81,7 +81,7 @@ public class MouseMoveChangeImageTabBase : TreeViewTabProviderWithAddRemove
         // The NonSheathingParts prefix that is swapped for the floor or steel folders. If
         // BaseImagePath does not start with this exact text, Replace changes nothing and the path
         // is returned unchanged.
-        string nonSheathingMetalPathPart = @"pack://application:,,,/BelneRio.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\NonSheathingParts\Images";
+        string nonSheathingImagesPathPart = @"pack://application:,,,/BelneRio.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\NonSheathingParts\Images";
 
         // Non-sheathing paths use their own folder set, so this check has to come before the
         // generic Images mapping.
@@ -94,19 +94,19 @@ public class MouseMoveChangeImageTabBase : TreeViewTabProviderWithAddRemove
                 if (GLOBAL_STATE.IsSteelTool())
                 {
 
-                    return BaseImagePath.Replace(nonSheathingMetalPathPart, @"pack://application:,,,/BelneRio.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\NonSheathingParts\ImagesFloorMetal");
+                    return BaseImagePath.Replace(nonSheathingImagesPathPart, @"pack://application:,,,/BelneRio.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\NonSheathingParts\ImagesFloorMetal");
                 }
                 else
                 {
 
-                    return BaseImagePath.Replace(nonSheathingMetalPathPart, @"pack://application:,,,/BelneRio.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\NonSheathingParts\ImagesFloorWood");
+                    return BaseImagePath.Replace(nonSheathingImagesPathPart, @"pack://application:,,,/BelneRio.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\NonSheathingParts\ImagesFloorWood");
 
                 }
             }
             else if (GLOBAL_STATE.IsSteelTool())
             {
 
-                return BaseImagePath.Replace(nonSheathingMetalPathPart, @"pack://application:,,,/BelneRio.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\NonSheathingParts\ImagesM");
+                return BaseImagePath.Replace(nonSheathingImagesPathPart, @"pack://application:,,,/BelneRio.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\NonSheathingParts\ImagesM");
 
             }
          
