@@ -80,17 +80,17 @@ public partial class CollapsableAsyncMainView : Window
 
 	protected void OnWindowSizeChanged(object? sender, SizeChangedEventArgs e)
 	{
-		double width = e.NewSize.Width;
-		double width2 = e.PreviousSize.Width;
+		double newWidth = e.NewSize.Width;
+		double previousWidth = e.PreviousSize.Width;
 		// Runs once, on the first resize that has a nonzero previous width, so the initial
 		// zero-to-laid-out pass is skipped.
-		if (_widthOnStart == 0.0 && width2 != 0.0)
+		if (_widthOnStart == 0.0 && previousWidth != 0.0)
 		{
-			_widthOnStart = width;
+			_widthOnStart = newWidth;
 			// Keeping height sized to content but fixing width stops later content changes from
 			// moving the recorded expanded width.
 			base.SizeToContent = SizeToContent.Height;
-			base.Width = width;
+			base.Width = newWidth;
 			// A collapse requested before this first resize is applied again here, because fixing
 			// the width above overrides it.
 			if (_startCollapsed)
